@@ -86,7 +86,7 @@ namespace Genesis
                 // Holding only Ctrl (without Alt or Shift) at load keeps the app running without
                 // the interface, for diagnosis.
                 if (((ModifierKeys & Keys.Control) == Keys.Control) && ((ModifierKeys & Keys.Alt) != Keys.Alt) && ((ModifierKeys & Keys.Shift) != Keys.Shift)) { }
-                else Application.Exit();
+                else { Application.Exit(); return; }
                 MessageBox.Show("Application will run, but not function in most respects.\r\n\r\nThis mode is provided for diagnostic use only.", Str_INFO);
             }
             else

@@ -73,6 +73,28 @@ namespace ProtocolGenesis {
         public const ushort REG_IDX__52__CFG_LED_BRIGHTNESS_SELECT          = 52;
 
         /// <summary>
+        /// Config register indexes by the names the configuration screens use.
+        /// </summary>
+        public enum Reg : ushort {
+            cfg_version             = REG_IDX__30__CFG_VERSION,
+            cfg_speedMin            = REG_IDX__31__CFG_TARGET_SPEED_MIN,
+            cfg_speedMax            = REG_IDX__32__CFG_TARGET_SPEED_MAX,
+            cfg_analogMin           = REG_IDX__33__CFG_ANALOG_CMD_MIN,
+            cfg_analogMax           = REG_IDX__34__CFG_ANALOG_CMD_MAX,
+            cfg_pwmMin              = REG_IDX__35__CFG_PWM_CMD_MIN,
+            cfg_pwmMax              = REG_IDX__36__CFG_PWM_CMD_MAX,
+            cfg_pwmEn               = REG_IDX__37__CFG_ENABLE_THRES,
+            cfg_rampRate            = REG_IDX__39__CFG_RAMP_RATE,
+            cfg_handleStyle         = REG_IDX__41__CFG_INPUT_STYLE,
+            cfg_batPrimVolt         = REG_IDX__42__CFG_PWR_REDUX_DVOLT_PRI,
+            cfg_batPrim             = REG_IDX__43__CFG_PWR_REDUX_SPEED_PRI,
+            cfg_batSecVolt          = REG_IDX__44__CFG_PWR_REDUX_DVOLT_SEC,
+            cfg_batSec              = REG_IDX__45__CFG_PWR_REDUX_SPEED_SEC,
+            cfg_nonOpWarnTimeout    = REG_IDX__51__CFG_NON_OPER_MINS_BEFORE_LED_FLASH,
+            cfg_ledBrightness       = REG_IDX__52__CFG_LED_BRIGHTNESS_SELECT,
+        }
+
+        /// <summary>
         /// This is the highest valid register index, SIZEOF_REG_FILE - 1, not a register of its
         /// own.
         /// </summary>
