@@ -11,6 +11,7 @@ namespace Genesis.Tests
         {
             using (Form1 form = Rig.Start())
             {
+                Rig.Click(form, "button_Reset_FT260_Click");
                 Rig.Click(form, "button_DebugON_Click");
                 Rig.Tick(form);
                 Rig.Click(form, "button_ReadReg1_Click");

@@ -18,6 +18,15 @@ namespace Genesis.Tests
             return raw;
         }
 
+        static byte[] OpenAndPackage()
+        {
+            byte[] package = null;
+            Rig.Open();
+            BootLdr.byteBufRawFW = RawFirmware();
+            BootLdr.generate_FW_package(ref package, 42);
+            return package;
+        }
+
         /// <summary>
         /// Runs the update as the tick does: timer step, then the received bytes.
         /// </summary>
@@ -61,10 +70,7 @@ namespace Genesis.Tests
         [Fact]
         public void FirmwareUpdate_WritesRowsAndDescriptor_ThenExistingFirmwareShowsIt_AndChecksumVerifies()
         {
-            Rig.Open();
-            byte[] package = null;
-            BootLdr.byteBufRawFW = RawFirmware();
-            BootLdr.generate_FW_package(ref package, 42);
+            byte[] package = OpenAndPackage();
             try
             {
                 RunUpdate(package);
@@ -94,10 +100,7 @@ namespace Genesis.Tests
         [Fact]
         public void FirmwareUpdate_Fails_WhenRowChecksumsDoNotMatchTheDescriptor()
         {
-            Rig.Open();
-            byte[] package = null;
-            BootLdr.byteBufRawFW = RawFirmware();
-            BootLdr.generate_FW_package(ref package, 42);
+            byte[] package = OpenAndPackage();
             package[BootLdr.FW_DESCRIP_OFFSET__Checksum16LowByte]++;
             try
             {
