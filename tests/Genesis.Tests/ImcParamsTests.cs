@@ -27,7 +27,9 @@ namespace Genesis.Tests
                 Assert.Equal(0x10, page[0]);
                 Assert.Equal(0x10 + 133, page[133]);
                 Array.Copy(page, IMCparams.byteBuf_00_main, 256);
-                Array.Copy(page, IMCparams.byteBuf_0F_system, 256);
+
+                args = new object[] { new[] { "Program Parameter Set" }.Concat(ParameterSetLines(0x80)).ToArray(), (UInt16)1, IMCparams.byteBuf_0F_system };
+                Assert.True((bool)Rig.Call(form, "IMCparams_capture_data_to_buffer", args));
 
                 Assert.False((bool)Rig.Call(form, "IMCparams_capture_data_to_buffer", new[] { "Program Parameter Set", "short line" }, (UInt16)1, new byte[256]));
             }
@@ -51,7 +53,7 @@ namespace Genesis.Tests
                 Assert.Equal(19, IMCparams.SV_program_step);
                 Assert.Equal(new[] { "cmd 1 00", "cmd 2 00", "cmd 3 00", "cmd 4 00", "cmd 5 00",
                     "cmd 6 00", "row 10", "row 50", "row 90", "row D0", "cmd 7 00",
-                    "cmd 6 0F", "row 10", "row 50", "row 90", "row D0", "cmd 7 0F", "cmd 8 00" }, sent);
+                    "cmd 6 0F", "row 80", "row C0", "row 00", "row 40", "cmd 7 0F", "cmd 8 00" }, sent);
                 Assert.Equal(100, IMCparams.percentage_complete());
             }
             finally { IMCparams.SV_program_step = IMCparams.SV_PROG_STEP__IDLE; }
