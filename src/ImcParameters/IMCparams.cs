@@ -1,7 +1,7 @@
 using System;
 
 using ProtocolGenesis;
-using InterfaceFT260;
+using BootloaderGenesis;
 
 namespace ImcParameters
 {
@@ -127,13 +127,13 @@ namespace ImcParameters
                             // The resend length is read back from bytes 1 and 2 of txBuf (low byte
                             // first), so txBuf must still hold the last built packet.
                             UInt16 txLength = (UInt16)((PG_Hdlr.txBuf[2] << 8) + PG_Hdlr.txBuf[1]);
-                            IMC_packet_send(txLength);
+                            BootLdr.BL_packet_send(txLength);
                         }
                         catch
                         {
                             SV_program_step = SV_PROG_STEP__FAIL;
 
-                            SV_fail_str = "IMC parameter update failed. update_on_timer() - failed on IMC_packet_send()";
+                            SV_fail_str = "IMC parameter update failed. update_on_timer() - failed on BL_packet_send()";
                             return;
                         }
 
@@ -230,31 +230,14 @@ namespace ImcParameters
 
                 try
                 {
-                    IMC_packet_send(txLength);
+                    BootLdr.BL_packet_send(txLength);
                 }
                 catch
                 {
                     SV_program_step = SV_PROG_STEP__FAIL;
-                    SV_fail_str = "IMC parameter update failed. do_prog_action() - failed on IMC_packet_send()";
+                    SV_fail_str = "IMC parameter update failed. do_prog_action() - failed on BL_packet_send()";
                 }
             }
-        }
-
-        #endregion
-
-        #region Send Packet
-
-        /// <summary>
-        /// Pending input is cleared before sending, so stale bytes are not taken as the reply. A
-        /// short write is not checked here; it shows up later as a timeout.
-        /// </summary>
-        public static void IMC_packet_send(UInt16 txLength)
-        {
-            UInt16 bytesSent = 0;
-
-            FT260_Hdlr.clear_input_buffer();
-
-            FT260_Hdlr.write(PG_Hdlr.txBuf, txLength, ref bytesSent);
         }
 
         #endregion
