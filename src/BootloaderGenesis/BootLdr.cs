@@ -116,6 +116,7 @@ namespace BootloaderGenesis
             sv_row_num = row_num;
 
             SV_row_step = sv_row_start;
+            SV_page_load_step = 0;          // a run that failed mid-row may have left a later page
 
             SV_program_step = SV_PROG_STEP__START;
 
@@ -390,6 +391,8 @@ namespace BootloaderGenesis
                 catch
                 {
                     SV_program_step = SV_PROG_STEP__FAIL;
+
+                    SV_fail_str = "Firmware update failed. do_prog_action() - failed on BL_packet_send()";
                 }
             }
         }
@@ -440,7 +443,7 @@ namespace BootloaderGenesis
 
             raw_FW_byte_size = (UInt32)(byteBufRawFW.Length);
 
-            for (UInt16 i = 0; i < raw_FW_byte_size; i++)
+            for (UInt32 i = 0; i < raw_FW_byte_size; i++)
             {
                 raw_FW_checksum16 = (UInt16)(raw_FW_checksum16 + byteBufRawFW[i]);
             }

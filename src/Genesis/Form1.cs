@@ -107,14 +107,14 @@ namespace Genesis
             base.Dispose(disposing);
         }
 
-        UInt16 byte_array_pattern_search(byte[] src, byte[] pattern)
+        int byte_array_pattern_search(byte[] src, byte[] pattern)
         {
             // This is the count of start positions where the whole pattern still fits. For
             // example, a 100-byte source and a 16-byte pattern give 85 starts (0..84), so the
             // check at 110 never reads past the end.
-            UInt16 maxIndex = (UInt16)(src.Length - pattern.Length + 1);
+            int maxIndex = src.Length - pattern.Length + 1;
 
-            for (UInt16 srcIdx = 0; srcIdx < maxIndex; srcIdx++)
+            for (int srcIdx = 0; srcIdx < maxIndex; srcIdx++)
             {
                 if (src[srcIdx] != pattern[0]) continue;        // no match continue search
 
@@ -412,7 +412,7 @@ namespace Genesis
 
                 form__sendSerialPacket(ProtocolGenesis.PG_Hdlr.txBuf, txByteCount, true);
             }
-            catch (Exception err) { MessageBox.Show(err.ToString(), Str_ERROR); }
+            catch (Exception err) { checkBox_Pause.Checked = true; MessageBox.Show(err.ToString(), Str_ERROR); }     // paused, so the next ticks open no more boxes
 
             // One packet in flight is treated as normal. For example, 100 sent with 90 responses
             // shows 10%.
@@ -460,8 +460,8 @@ namespace Genesis
                 if (!dataReceivedException)
                 {
                     Console.Beep(700, 1);
+                    dataReceivedException = true;       // set before the dialog, as the timer keeps ticking while it is open
                     MessageBox.Show(err.ToString(), Str_ERROR);
-                    dataReceivedException = true;
                 }
                 else
                 {
@@ -690,7 +690,9 @@ namespace Genesis
             // The target speed is divided by 0.0732422 RPM per count. For example, 300 RPM gives
             // 4096. Inputs above about 4799 RPM exceed UInt16, and the write at 529 then throws
             // and reports an error.
-            int Int32Holder = (Int32)(Convert.ToInt16(textBox_TargetSpeed.Text) / 0.0732422);
+            int Int32Holder;
+            try { Int32Holder = (Int32)(Convert.ToInt16(textBox_TargetSpeed.Text) / 0.0732422); }
+            catch (Exception err) { MessageBox.Show(Str_Ensure + err.ToString(), Str_ERROR); return; }
             textBox_Val2.Text = Int32Holder.ToString();          
             textBox_Addr3.Text = "1";
             textBox_Val3.Text = "128";
@@ -705,7 +707,9 @@ namespace Genesis
             textBox_Addr2.Text = "3";
 
             // Dividing by 1.0 leaves the value unscaled.
-            int Int32Holder = (Int32)(Convert.ToInt16(textBox_MtrCurLimit.Text) / 1.0);
+            int Int32Holder;
+            try { Int32Holder = (Int32)(Convert.ToInt16(textBox_MtrCurLimit.Text) / 1.0); }
+            catch (Exception err) { MessageBox.Show(Str_Ensure + err.ToString(), Str_ERROR); return; }
 
             textBox_Val2.Text = Int32Holder.ToString();
             textBox_Addr3.Text = "1";
@@ -750,7 +754,9 @@ namespace Genesis
             textBox_Addr1.Text = "2";
 
             // This uses the same RPM-to-count scaling as 631.
-            int Int32Holder = (Int32)(Convert.ToInt16(textBox_TargetSpeed.Text) / 0.0732422);
+            int Int32Holder;
+            try { Int32Holder = (Int32)(Convert.ToInt16(textBox_TargetSpeed.Text) / 0.0732422); }
+            catch (Exception err) { MessageBox.Show(Str_Ensure + err.ToString(), Str_ERROR); return; }
        
             textBox_Val1.Text = Int32Holder.ToString();
             textBox_Addr2.Text = "3";
@@ -811,7 +817,7 @@ namespace Genesis
                 ProtocolGenesis.PG_Hdlr.R_buildPac_FlashPagEraseReq(pageSel, ProtocolGenesis.PG_Hdlr.txBuf, ref byteCount);
                 form__sendSerialPacket(ProtocolGenesis.PG_Hdlr.txBuf, byteCount, true);
             }
-            catch { }
+            catch (Exception err) { MessageBox.Show(err.ToString(), Str_ERROR); }
         }
 
         private void button_FlashReadPage_Click(object sender, EventArgs e)
@@ -931,7 +937,7 @@ namespace Genesis
                     // result of 0 means "not found", so a result of 16 here is treated as missing.
                     // The 5 ASCII bytes read next must lie inside the file; otherwise GetString
                     // throws and the catch below reports a load failure.
-                    UInt16 verByteIdx = (UInt16)(byte_array_pattern_search(BootloaderGenesis.BootLdr.byteBufRawFW, fileVersionBytes) + 16);
+                    int verByteIdx = byte_array_pattern_search(BootloaderGenesis.BootLdr.byteBufRawFW, fileVersionBytes) + 16;
                     if (verByteIdx != 16) fileVersion = System.Text.Encoding.ASCII.GetString(BootloaderGenesis.BootLdr.byteBufRawFW, verByteIdx, 5);
                     else
                     {
@@ -1015,7 +1021,13 @@ namespace Genesis
 
             // The size is split into 256-byte rows for the checksum request. For example, 4096
             // bytes gives 16 rows. Integer division drops any partial row.
-            UInt16 rowSel = (UInt16)(Convert.ToUInt16(label_BL_ExistingSize.Text)/256);
+            UInt16 rowSel;
+            try { rowSel = (UInt16)(Convert.ToUInt32(label_BL_ExistingSize.Text)/256); }
+            catch
+            {
+                MessageBox.Show("Existing firmware size is not known yet. Select Show Existing Firmware and wait for its values.", Str_ERROR);
+                return;
+            }
             
             try
             {
@@ -1159,6 +1171,10 @@ namespace Genesis
             openFileDialog.ShowReadOnly = true;
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
+                // a new load starts unloaded, so a failed one leaves nothing to program
+                label_LoadIMCResults.Text = "";
+                button_ProgramIMCParamsToScooter.Enabled = false;
+
                 // **** Load file
                 filecontent = System.IO.File.ReadAllLines(openFileDialog.FileName);
                 totalLines = (UInt16)filecontent.Length;        // cap at uint16 file size
@@ -1203,6 +1219,11 @@ namespace Genesis
                             return;
                         }
                     }
+                    else
+                    {
+                        MessageBox.Show("Did not find expected parameter set in file. Page 00 - AppID 01", Str_ERROR);
+                        return;
+                    }
                 } else {
                     MessageBox.Show("Ran out of lines in file before finding parameter set.", Str_ERROR);
                     return;
@@ -1245,6 +1266,11 @@ namespace Genesis
                             MessageBox.Show("Unable to read parameter records from file. Page 0f - AppID 00", Str_ERROR);
                             return;
                         }
+                    }
+                    else
+                    {
+                        MessageBox.Show("Did not find expected parameter set in file. Page 0f - AppID 00", Str_ERROR);
+                        return;
                     }
                 } else {
                     MessageBox.Show("Ran out of lines in file before finding parameter set.", Str_ERROR);

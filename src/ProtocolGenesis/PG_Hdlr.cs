@@ -201,10 +201,9 @@ namespace ProtocolGenesis {
 
 
             if (RHI_pacLen == 0) {  // acquire length if exists and if received
-                // Sync plus the low length byte makes two bytes, yet the high byte at index 2 is
-                // read below. If exactly two bytes have arrived, index 2 still holds a value from
-                // an earlier packet.
-                if (rxBufIdx < 2) {  // didnt yet receive the length field. must wait...
+                // Sync and both length bytes must have arrived, so at least three bytes; the high
+                // byte at index 2 is read below.
+                if (rxBufIdx < GEN_PAC_OFS__LENGTH + 2) {  // didnt yet receive the length field. must wait...
                     except = RECV_EXCEPTION__SHORT;
                     return false;
                 }

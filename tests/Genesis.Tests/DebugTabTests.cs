@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -30,6 +31,13 @@ namespace Genesis.Tests
                 Assert.Equal("30977", Rig.Ctl<TextBox>(form, "textBox_Val1").Text);
                 Assert.Equal("4095", Rig.Ctl<TextBox>(form, "textBox_Val2").Text);
                 Assert.Equal("128", Rig.Ctl<TextBox>(form, "textBox_Val3").Text);
+
+                // a speed or current limit that is no number is reported
+                Rig.Ctl<TextBox>(form, "textBox_TargetSpeed").Text = "";
+                Rig.Ctl<TextBox>(form, "textBox_MtrCurLimit").Text = "abc";
+                Assert.Contains("Ensure", Rig.ClickAnswering(form, "button_Send_TargetSpeed_Click").Single());
+                Assert.Contains("Ensure", Rig.ClickAnswering(form, "button_MtrControlCmd_Click").Single());
+                Assert.Contains("Ensure", Rig.ClickAnswering(form, "button_Send_MtrCurLimit_Click").Single());
             }
         }
 

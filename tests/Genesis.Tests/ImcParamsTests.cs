@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 
 using ImcParameters;
@@ -57,6 +59,39 @@ namespace Genesis.Tests
                 Assert.Equal(100, IMCparams.percentage_complete());
             }
             finally { IMCparams.SV_program_step = IMCparams.SV_PROG_STEP__IDLE; }
+        }
+
+        static string[] Ldf(string header00, string header0F)
+        {
+            return new[] { "Page 00 - AppID 01", "", "", "", header00 }.Concat(ParameterSetLines(0x10))
+                .Concat(new[] { "Page 0f - AppID 00", "", "", "", header0F }).Concat(ParameterSetLines(0x80)).ToArray();
+        }
+
+        [Fact]
+        public void Load_IsMarkedLoadedOnlyWhenBothParameterSetsAreFound()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "genesis_test.ldf");
+            using (Form1 form = Rig.Start())
+            {
+                Label result = Rig.Ctl<Label>(form, "label_LoadIMCResults");
+                Button program = Rig.Ctl<Button>(form, "button_ProgramIMCParamsToScooter");
+
+                File.WriteAllLines(path, Ldf("Program Parameter Set", "Program Parameter Set"));
+                Assert.Empty(Rig.ClickAnswering(form, "button_MC_LoadIMCParamsfromFile_Click", path));
+                Assert.Equal("LOADED", result.Text);
+                Assert.True(program.Enabled);
+                Assert.Equal(0x10, IMCparams.byteBuf_00_main[0]);
+                Assert.Equal(0x80, IMCparams.byteBuf_0F_system[0]);
+
+                foreach (string[] lines in new[] { Ldf("Parameters", "Program Parameter Set"), Ldf("Program Parameter Set", "Parameters") })
+                {
+                    File.WriteAllLines(path, lines);
+                    Assert.Contains("parameter set", Rig.ClickAnswering(form, "button_MC_LoadIMCParamsfromFile_Click", path).Single());
+                    Assert.NotEqual("LOADED", result.Text);
+                    Assert.False(program.Enabled);
+                }
+            }
+            File.Delete(path);
         }
 
         [Fact]

@@ -48,6 +48,14 @@ namespace Genesis.Tests
 
             Assert.True(Handle(ReadRegResponse(12, 0x0042), ref except));
             Assert.Equal(0x0042, PG_Hdlr.regFile[12]);
+
+            // after junk, a packet whose first part ends with the low length byte
+            Assert.False(Handle(new byte[] { 0x00, 0x00, 0x01 }, ref except));
+            pac = ReadRegResponse(12, 0x0077);
+            Assert.False(Handle(pac.Take(2), ref except));
+            Assert.Equal(PG_Hdlr.RECV_EXCEPTION__SHORT, except);
+            Assert.True(Handle(pac.Skip(2), ref except));
+            Assert.Equal(0x0077, PG_Hdlr.regFile[12]);
         }
     }
 }

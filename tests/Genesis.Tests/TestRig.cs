@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 
 using ProtocolGenesis;
 using InterfaceFT260;
@@ -36,6 +38,32 @@ namespace Genesis.Tests
         public static void Click(Form1 form, string handler)
         {
             Call(form, handler, form, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Clicks a handler that opens dialogs and answers each as a user would: a file dialog
+        /// opens the given path, a message box is confirmed with OK. Returns the boxes' texts.
+        /// </summary>
+        public static List<string> ClickAnswering(Form1 form, string handler, string path = null)
+        {
+            List<string> boxes = new List<string>();
+            HashSet<Form> answered = new HashSet<Form>();
+            Timer answer = new Timer { Interval = 20 };
+            answer.Tick += (s, e) =>
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => !(f is Form1) && answered.Add(f)).ToArray())
+                {
+                    // Mono's message box keeps its text in a field of its own
+                    FieldInfo text = dialog.GetType().GetField("msgbox_text", ANY);
+                    if (text != null) boxes.Add((string)text.GetValue(dialog));
+                    else dialog.Controls.OfType<ComboBox>().First(c => c.Text == "").Text = path;   // the file name box
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "OK" || b.Text == "Open").PerformClick();
+                }
+            };
+            answer.Start();
+            try { Click(form, handler); }
+            finally { answer.Dispose(); }
+            return boxes;
         }
 
         public static void Tick(Form1 form, int count = 1)
