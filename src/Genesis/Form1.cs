@@ -814,7 +814,7 @@ namespace Genesis
             try
             {
                 PortActivityCount++;
-                ProtocolGenesis.PG_Hdlr.R_buildPac_FlashPagEraseReq(pageSel, ProtocolGenesis.PG_Hdlr.txBuf, ref byteCount);
+                ProtocolGenesis.PG_Hdlr.R_buildPac_FlashPageEraseReq(pageSel, ProtocolGenesis.PG_Hdlr.txBuf, ref byteCount);
                 form__sendSerialPacket(ProtocolGenesis.PG_Hdlr.txBuf, byteCount, true);
             }
             catch (Exception err) { MessageBox.Show(err.ToString(), Str_ERROR); }

@@ -290,7 +290,7 @@ namespace ProtocolGenesis {
             for (ushort i = 0; i < len; i++) {
                 // A plain byte sum that wraps modulo 65536. For example bytes AA 06 00 00 sum to
                 // 0x00B0, sent as B0 00.
-                chk += (ushort)buf[i];
+                chk += buf[i];
             }
             return chk;
         }
@@ -332,9 +332,7 @@ namespace ProtocolGenesis {
                         regIdx[i] = (ushort)(rxBuf[D] + (rxBuf[D + 1] << 8));
                         regVal[i] = (ushort)(rxBuf[D + 2] + (rxBuf[D + 3] << 8));
                         if (regIdx[i] < SIZEOF_REG_FILE) {
-                            if (regIdx[i] < SIZEOF_REG_FILE) {
-                                regFile[regIdx[i]] = regVal[i];
-                            }
+                            regFile[regIdx[i]] = regVal[i];
                         }
                         i++;
                     }
@@ -404,12 +402,8 @@ namespace ProtocolGenesis {
                 }
 
                 case GEN_PAC_TYPE__FLASH_PAGE_WRITE_RESP: { 
-                    ushort value = 4;
-                    ushort info = 0;
-                    // BootLdr receives a numeric code that names which response arrived: 1 for
-                    // row-buffer load, 2 for row write, 3 for checksum, 4 for page write and 0 for
-                    // a big-packet ack. These codes must stay in step with what BootLdr expects.
-                    BootLdr.update_on_response(value, info);
+                    // the only page write BootLdr sends is the descriptor
+                    BootLdr.update_on_response(BootLdr.RESPONSE_TYPE__DESCRIPTOR, 0);
                     break;
                 }
 
@@ -418,26 +412,19 @@ namespace ProtocolGenesis {
                 }
 
                 case GEN_PAC_TYPE__FLASH_ROW_BUF_LOAD_RESP: { 
-                    ushort value, info;
-                    value = 1;
-                    info = 0;
-                    BootLdr.update_on_response(value, info);
+                    BootLdr.update_on_response(BootLdr.RESPONSE_TYPE__ROW_BUF_LOAD, 0);
                     break;
                 }
 
 
                 case GEN_PAC_TYPE__FLASH_ROW_BUF_WRITE_RESP: { 
-                    ushort value, info;
-                    value = 2;
-                    info = 0;
-                    BootLdr.update_on_response(value, info);
+                    BootLdr.update_on_response(BootLdr.RESPONSE_TYPE__ROW_BUF_WRITE, 0);
                     break;
                 }
 
                 case GEN_PAC_TYPE__FLASH_ROW_CHECKSUM_RESP: { // for the BootLdrDriver.. 
-                    ushort value = 3;
                     ushort checksum = (ushort)(rxBuf[GEN_PAC_OFS__BASE_FOR_DATA + 0] + (rxBuf[GEN_PAC_OFS__BASE_FOR_DATA + 1] << 8 ));
-                    BootLdr.update_on_response(value, checksum);
+                    BootLdr.update_on_response(BootLdr.RESPONSE_TYPE__ROW_CHECKSUM, checksum);
                     // Handshake with the requester: it sets the flag byte to 2 before asking. This
                     // handler stores the checksum and then moves the flag to 1. With any other
                     // flag value only BootLdr sees the checksum.
@@ -449,22 +436,20 @@ namespace ProtocolGenesis {
                 }
 
                 case GEN_PAC_TYPE__IMC_PARAM__CMD_RESP: {
-                    ImcParameters.IMCparams.update_on_response(0);
+                    ImcParameters.IMCparams.update_on_response(ImcParameters.IMCparams.RESPONSE_TYPE__CMD);
                     break;
                 }
 
                 case GEN_PAC_TYPE__IMC_PARAM__ROW_BUF_WRITE_RESP: {
-                    ImcParameters.IMCparams.update_on_response(1);
+                    ImcParameters.IMCparams.update_on_response(ImcParameters.IMCparams.RESPONSE_TYPE__ROW_BUF_WRITE);
                     break;
                 }
 
                 case GEN_PAC_TYPE__BIG: {
-                    ushort value = 0;
-                    ushort info = 0;
                     // Only the first data byte is checked against the ACK type. Any other
                     // big-packet payload is ignored.
                     if (rxBuf[GEN_PAC_OFS__BASE_FOR_DATA] == GEN_PAC_TYPE__ACK) {   //warning: assumption is that only ack will arrive as data in the pac
-                        BootLdr.update_on_response(value, info);
+                        BootLdr.update_on_response(BootLdr.RESPONSE_TYPE__PING_RESPONSE, 0);
                     }
                     break;
                 }
@@ -614,7 +599,7 @@ namespace ProtocolGenesis {
             R_buildOutgoing(txBuf, ref txLen);
         }
 
-        public static void R_buildPac_FlashPagEraseReq(ushort pageSel, byte[] txBuf, ref ushort txLen) {
+        public static void R_buildPac_FlashPageEraseReq(ushort pageSel, byte[] txBuf, ref ushort txLen) {
             txBuf[GEN_PAC_OFS__TYPE] = GEN_PAC_TYPE__FLASH_PAGE_ERASE_REQ;
             txLen = GEN_PAC_LEN__FLASH_PAGE_ERASE_REQ;
             txBuf[GEN_PAC_OFS__BASE_FOR_DATA + 0] = (byte)(pageSel & 0xFF);
