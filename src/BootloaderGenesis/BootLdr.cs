@@ -12,7 +12,7 @@ namespace BootloaderGenesis
     /// </summary>
     public static class BootLdr
     {
-        #region Response Packet = defs
+        #region Response Packet Defs
 
         public const UInt16 RESPONSE_TYPE__PING_RESPONSE = 0;       // Responded to ping, give "ping_replyCode"
         public const UInt16 RESPONSE_TYPE__ROW_BUF_LOAD = 1;       // Responded to FlashRowBufLoad
@@ -169,9 +169,9 @@ namespace BootloaderGenesis
 
                         try
                         {
-                            // The resend length is read back from bytes 1 and 2 of txBuf (low byte
-                            // first), so txBuf must still hold the last built packet.
-                            UInt16 txLength = (UInt16)((PG_Hdlr.txBuf[2] << 8) + PG_Hdlr.txBuf[1]);
+                            // The resend length is read back from the length field of txBuf (low
+                            // byte first), so txBuf must still hold the last built packet.
+                            UInt16 txLength = (UInt16)((PG_Hdlr.txBuf[PG_Hdlr.GEN_PAC_OFS__LENGTH + 1] << 8) + PG_Hdlr.txBuf[PG_Hdlr.GEN_PAC_OFS__LENGTH]);
                             BL_packet_send(txLength);
                         }
                         catch
@@ -220,7 +220,7 @@ namespace BootloaderGenesis
                     SV_page_load_step++;
                     // A 256-byte row is loaded as four 64-byte pages (0..3) before the row write
                     // is sent.
-                    if (SV_page_load_step >= 4)
+                    if (SV_page_load_step >= PG_Hdlr.FLASH_NUM_PAGES_PER_ROW)
                     {
                         SV_page_load_step = 0;
                         SV_program_step = SV_PROG_STEP__SENDING_ROW_WRITE;
@@ -340,14 +340,14 @@ namespace BootloaderGenesis
             }
             else if (SV_program_step == SV_PROG_STEP__SENDING_PAGE_LOADS_TO_ROW_BUF)
             {
-                byte[] byteBufPage = new byte[64];       // one page, 64 bytes
+                byte[] byteBufPage = new byte[PG_Hdlr.FLASH_PAGE_NUM_BYTES];       // one page
 
                 // Offset example: third row of the run (index 2), page 1, gives 2*256 + 1*64 =
                 // 576.
-                System.Array.Copy(byteBufFW_withZeroPad, ((SV_row_step - sv_row_start) * 256) + (SV_page_load_step * 64),
+                System.Array.Copy(byteBufFW_withZeroPad, ((SV_row_step - sv_row_start) * PG_Hdlr.FLASH_ROW_NUM_BYTES) + (SV_page_load_step * PG_Hdlr.FLASH_PAGE_NUM_BYTES),
                                                          byteBufPage,
                                                          0,
-                                                         64);
+                                                         PG_Hdlr.FLASH_PAGE_NUM_BYTES);
 
                 PG_Hdlr.R_buildPac_FlashRowBufLoadReq(SV_page_load_step, byteBufPage, PG_Hdlr.txBuf, ref txLength);        // FLASH_ROW_BUF_LOAD_REQ = 0x000D
 
@@ -372,7 +372,7 @@ namespace BootloaderGenesis
             else if (SV_program_step == SV_PROG_STEP__SENDING_DESCRIPTOR)
             {
                 // The descriptor is written last, as a single page at page 4095.
-                PG_Hdlr.R_buildPac_FlashPageWriteReq(4095, byteBufDescriptor, PG_Hdlr.txBuf, ref txLength);     // FLASH_PAGE_WRITE_REQ = 0x0015
+                PG_Hdlr.R_buildPac_FlashPageWriteReq(PG_Hdlr.FLASH_PAGE__FW_META_DATA, byteBufDescriptor, PG_Hdlr.txBuf, ref txLength);     // FLASH_PAGE_WRITE_REQ = 0x0015
 
                 willSendNewPacket = true;
                 Console.WriteLine("@@@ [{0:D}]DO: DESCRIPTOR", progress_counter);
@@ -450,12 +450,12 @@ namespace BootloaderGenesis
 
             // A row is always added. For example, 1000 bytes gives 4 + 1 = 5 rows and 280 pad
             // bytes; 1024 bytes gives 5 rows and 256 pad bytes.
-            numberOfRowsNeeded = (UInt16)((raw_FW_byte_size / 256) + 1);            // always add a row
+            numberOfRowsNeeded = (UInt16)((raw_FW_byte_size / PG_Hdlr.FLASH_ROW_NUM_BYTES) + 1);            // always add a row
 
-            extraBytesNumForFullRow = (UInt16)((numberOfRowsNeeded * 256) - raw_FW_byte_size);
+            extraBytesNumForFullRow = (UInt16)((numberOfRowsNeeded * PG_Hdlr.FLASH_ROW_NUM_BYTES) - raw_FW_byte_size);
 
             // The stored size includes the pad but not the descriptor.
-            FW_final_size = (UInt32)(raw_FW_byte_size + extraBytesNumForFullRow);
+            FW_final_size = raw_FW_byte_size + extraBytesNumForFullRow;
 
             // package descriptor
 

@@ -124,9 +124,9 @@ namespace ImcParameters
 
                         try
                         {
-                            // The resend length is read back from bytes 1 and 2 of txBuf (low byte
-                            // first), so txBuf must still hold the last built packet.
-                            UInt16 txLength = (UInt16)((PG_Hdlr.txBuf[2] << 8) + PG_Hdlr.txBuf[1]);
+                            // The resend length is read back from the length field of txBuf (low
+                            // byte first), so txBuf must still hold the last built packet.
+                            UInt16 txLength = (UInt16)((PG_Hdlr.txBuf[PG_Hdlr.GEN_PAC_OFS__LENGTH + 1] << 8) + PG_Hdlr.txBuf[PG_Hdlr.GEN_PAC_OFS__LENGTH]);
                             BootLdr.BL_packet_send(txLength);
                         }
                         catch
