@@ -111,14 +111,14 @@ namespace Genesis
         {
             // This is the count of start positions where the whole pattern still fits. For
             // example, a 100-byte source and a 16-byte pattern give 85 starts (0..84), so the
-            // check at 110 never reads past the end.
+            // comparisons below never read past the end.
             int maxIndex = src.Length - pattern.Length + 1;
 
             for (int srcIdx = 0; srcIdx < maxIndex; srcIdx++)
             {
                 if (src[srcIdx] != pattern[0]) continue;        // no match continue search
 
-                // The first byte was already compared at 106, so this loop checks the rest from
+                // The first byte was already compared above, so this loop checks the rest from
                 // the last byte back to index 1. A match is only confirmed when index 1 also
                 // matches.
                 for (UInt16 chkIdx = (UInt16)(pattern.Length - 1); chkIdx >= 1; chkIdx--)
@@ -130,7 +130,7 @@ namespace Genesis
             }
 
             // 0 doubles as "not found". Callers therefore cannot tell that result apart from a
-            // match at offset 0, and the code at 864 relies on this.
+            // match at offset 0, and button_BL_LoadFile_Click relies on this.
             return (0);     // not found
         }
 
@@ -167,24 +167,23 @@ namespace Genesis
             toolStripStatusLabel_Counter.Text = tickCountGUI.ToString();
             // The progress bar is driven only while a step is active, leaving it free for the
             // other sequence.
-            if (BootloaderGenesis.BootLdr.SV_program_step != 0) toolStripProgressBar.Value = (int)BootloaderGenesis.BootLdr.percentage_complete();
+            if (BootloaderGenesis.BootLdr.SV_program_step != BootloaderGenesis.BootLdr.SV_PROG_STEP__IDLE) toolStripProgressBar.Value = BootloaderGenesis.BootLdr.percentage_complete();
 
             // **** Service Async Handlers
             BootloaderGenesis.BootLdr.update_on_timer();
-            // 65535 is the failure state. Resetting to 0 makes the message and UI restore happen
-            // only once.
-            if (BootloaderGenesis.BootLdr.SV_program_step == 65535)
+            // Resetting the step to IDLE makes the message and UI restore happen only once.
+            if (BootloaderGenesis.BootLdr.SV_program_step == BootloaderGenesis.BootLdr.SV_PROG_STEP__FAIL)
             {
                 toolStripStatusLabel.Text = "";
-                BootloaderGenesis.BootLdr.SV_program_step = 0;
+                BootloaderGenesis.BootLdr.SV_program_step = BootloaderGenesis.BootLdr.SV_PROG_STEP__IDLE;
                 MessageBox.Show(BootloaderGenesis.BootLdr.SV_fail_str, Str_ERROR);
                 tabControl1.Enabled = true;
                 this.Cursor = Cursors.Default;
             }
-            else if (BootloaderGenesis.BootLdr.SV_program_step == 7)
+            else if (BootloaderGenesis.BootLdr.SV_program_step == BootloaderGenesis.BootLdr.SV_PROG_STEP__COMPLETE)
             {
                 toolStripStatusLabel.Text = "";
-                BootloaderGenesis.BootLdr.SV_program_step = 0;
+                BootloaderGenesis.BootLdr.SV_program_step = BootloaderGenesis.BootLdr.SV_PROG_STEP__IDLE;
                 MessageBox.Show("Firmware update completed successfully! Please turn Scooter power off and on again to verify operation.\r\n\r\nTake any precautions noted in the user manual.", "Update Scooter Firmware");
                 button_BL_ProgramFirmwareToScooter.Enabled = false;
                 tabControl1.Enabled = true;
@@ -194,22 +193,22 @@ namespace Genesis
 
             // The progress value is read before update_on_timer, so the bar lags one tick behind
             // the sequence.
-            if (ImcParameters.IMCparams.SV_program_step != 0) toolStripProgressBar.Value = (int)ImcParameters.IMCparams.percentage_complete();
+            if (ImcParameters.IMCparams.SV_program_step != ImcParameters.IMCparams.SV_PROG_STEP__IDLE) toolStripProgressBar.Value = ImcParameters.IMCparams.percentage_complete();
             ImcParameters.IMCparams.update_on_timer();
-            if (ImcParameters.IMCparams.SV_program_step == 65535)
+            if (ImcParameters.IMCparams.SV_program_step == ImcParameters.IMCparams.SV_PROG_STEP__FAIL)
             {
                 label_UpdateParamsResult.Text = "FAILED";
                 toolStripStatusLabel.Text = "";
-                ImcParameters.IMCparams.SV_program_step = 0;
+                ImcParameters.IMCparams.SV_program_step = ImcParameters.IMCparams.SV_PROG_STEP__IDLE;
                 MessageBox.Show(ImcParameters.IMCparams.SV_fail_str, Str_ERROR);
                 tabControl1.Enabled = true;
                 this.Cursor = Cursors.Default;
             }
-            else if (ImcParameters.IMCparams.SV_program_step == 19)
+            else if (ImcParameters.IMCparams.SV_program_step == ImcParameters.IMCparams.SV_PROG_STEP__COMPLETE)
             {
                 label_UpdateParamsResult.Text = "UPDATED";
                 toolStripStatusLabel.Text = "";
-                ImcParameters.IMCparams.SV_program_step = 0;
+                ImcParameters.IMCparams.SV_program_step = ImcParameters.IMCparams.SV_PROG_STEP__IDLE;
                 MessageBox.Show("IMC Parameter update completed successfully! Please turn Scooter power off and on again to verify operation.\r\n\r\nTake any precautions noted in the user manual.", "Update Internal Parameters");
                 button_ProgramIMCParamsToScooter.Enabled = false;
                 tabControl1.Enabled = true;
@@ -250,45 +249,45 @@ namespace Genesis
                 // the screen exactly once.
                 ProtocolGenesis.PG_Hdlr.flag_incomingConfigHasArrived = false;
 
-                textBox_Config_SpeedMin.Text = ProtocolGenesis.PG_Hdlr.regFile[31].ToString();
-                textBox_Config_SpeedMax.Text = ProtocolGenesis.PG_Hdlr.regFile[32].ToString();
-                textBox_Config_RampRate.Text = ProtocolGenesis.PG_Hdlr.regFile[39].ToString();
-                textBox_AnalogRangeMin.Text = ProtocolGenesis.PG_Hdlr.regFile[33].ToString();
-                textBox_AnalogRangeMax.Text = ProtocolGenesis.PG_Hdlr.regFile[34].ToString();
-                textBox_PwmRangeMin.Text = ProtocolGenesis.PG_Hdlr.regFile[35].ToString();
-                textBox_PwmRangeMax.Text = ProtocolGenesis.PG_Hdlr.regFile[36].ToString();
-                textBox_PwmEnableThreshold.Text = ProtocolGenesis.PG_Hdlr.regFile[37].ToString();
+                textBox_Config_SpeedMin.Text = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__31__CFG_TARGET_SPEED_MIN].ToString();
+                textBox_Config_SpeedMax.Text = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__32__CFG_TARGET_SPEED_MAX].ToString();
+                textBox_Config_RampRate.Text = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__39__CFG_RAMP_RATE].ToString();
+                textBox_AnalogRangeMin.Text = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__33__CFG_ANALOG_CMD_MIN].ToString();
+                textBox_AnalogRangeMax.Text = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__34__CFG_ANALOG_CMD_MAX].ToString();
+                textBox_PwmRangeMin.Text = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__35__CFG_PWM_CMD_MIN].ToString();
+                textBox_PwmRangeMax.Text = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__36__CFG_PWM_CMD_MAX].ToString();
+                textBox_PwmEnableThreshold.Text = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__37__CFG_ENABLE_THRES].ToString();
 
                 // Voltage registers hold deciVolts. For example, 125 is shown as 12.5.
-                float fHolder = ((float)ProtocolGenesis.PG_Hdlr.regFile[42]) / 10.0f;
+                float fHolder = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__42__CFG_PWR_REDUX_DVOLT_PRI] / 10.0f;
                 textBox_PrimaryVoltageThres.Text = fHolder.ToString("N1");
-                textBox_PrimarySpeedMax.Text = ProtocolGenesis.PG_Hdlr.regFile[43].ToString();
+                textBox_PrimarySpeedMax.Text = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__43__CFG_PWR_REDUX_SPEED_PRI].ToString();
 
-                fHolder = ((float)ProtocolGenesis.PG_Hdlr.regFile[44]) / 10.0f;
+                fHolder = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__44__CFG_PWR_REDUX_DVOLT_SEC] / 10.0f;
                 textBox_SecondaryVoltageThres.Text = fHolder.ToString("N1");
-                textBox_SecondarySpeedMax.Text = ProtocolGenesis.PG_Hdlr.regFile[45].ToString();
+                textBox_SecondarySpeedMax.Text = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__45__CFG_PWR_REDUX_SPEED_SEC].ToString();
 
-                textBox_NonOperationTImeout.Text = ProtocolGenesis.PG_Hdlr.regFile[51].ToString();
+                textBox_NonOperationTImeout.Text = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__51__CFG_NON_OPER_MINS_BEFORE_LED_FLASH].ToString();
 
                 // An index outside the three items throws, and the selection falls back to item 0.
-                try { comboBox_LedBrightness.SelectedIndex = (int)ProtocolGenesis.PG_Hdlr.regFile[52]; }
+                try { comboBox_LedBrightness.SelectedIndex = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__52__CFG_LED_BRIGHTNESS_SELECT]; }
                 catch (Exception) { comboBox_LedBrightness.SelectedIndex = 0; }
 
 
-                if ((ProtocolGenesis.PG_Hdlr.regFile[41] & 0x0001) != 0) radioButton_handlePWM.Checked = true;
+                if ((ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__41__CFG_INPUT_STYLE] & 0x0001) != 0) radioButton_handlePWM.Checked = true;
                 else radioButton_handleAnalog.Checked = true;
 
                 // **** FACTORY CONFIG
-                UInt16 regAddr = (UInt16)(30 + (UInt16)comboBox_FactoryConfigRegSelect.SelectedIndex);
+                UInt16 regAddr = (UInt16)(ProtocolGenesis.PG_Hdlr.CONFIG_REGS__START_OF_BLOCK + comboBox_FactoryConfigRegSelect.SelectedIndex);
                 textBox_FactoryConfig_Value.Text = ProtocolGenesis.PG_Hdlr.regFile[regAddr].ToString();
 
                 // Get ALL Factory regs
                 StringBuilder sb = new StringBuilder("");
                 // This covers registers 30..69. Only the first Items.Count registers have names;
                 // the rest are listed as reserved.
-                for (int lines = 0; lines < 40; lines++)
+                for (int lines = 0; lines < ProtocolGenesis.PG_Hdlr.NUM_CONFIG_REGS; lines++)
                 {
-                    UInt16 idx = (UInt16)(30 + lines);
+                    UInt16 idx = (UInt16)(ProtocolGenesis.PG_Hdlr.CONFIG_REGS__START_OF_BLOCK + lines);
                     UInt16 regVal = (UInt16)ProtocolGenesis.PG_Hdlr.regFile[idx];
 
                     if (lines < comboBox_FactoryConfigRegSelect.Items.Count)
@@ -312,16 +311,16 @@ namespace Genesis
                 // The descriptor page is little-endian. Bytes 0..3 hold the size, 4..5 the
                 // checksum and 6..7 the version. For example, bytes 00 10 00 00 give a size of
                 // 4096.
-                UInt32 loadHolderUInt32 = (UInt32)(ProtocolGenesis.PG_Hdlr.flashReadPageResponse[3] << 24) +
-                                            (UInt32)(ProtocolGenesis.PG_Hdlr.flashReadPageResponse[2] << 16) +
-                                            (UInt32)(ProtocolGenesis.PG_Hdlr.flashReadPageResponse[1] << 8) +
-                                            (UInt32)ProtocolGenesis.PG_Hdlr.flashReadPageResponse[0];
+                UInt32 loadHolderUInt32 = (UInt32)(ProtocolGenesis.PG_Hdlr.flashReadPageResponse[BootloaderGenesis.BootLdr.FW_DESCRIP_OFFSET__Size32Byte3] << 24) +
+                                            (UInt32)(ProtocolGenesis.PG_Hdlr.flashReadPageResponse[BootloaderGenesis.BootLdr.FW_DESCRIP_OFFSET__Size32Byte2] << 16) +
+                                            (UInt32)(ProtocolGenesis.PG_Hdlr.flashReadPageResponse[BootloaderGenesis.BootLdr.FW_DESCRIP_OFFSET__Size32Byte1] << 8) +
+                                            (UInt32)ProtocolGenesis.PG_Hdlr.flashReadPageResponse[BootloaderGenesis.BootLdr.FW_DESCRIP_OFFSET__Size32Byte0];
                 label_BL_ExistingSize.Text = loadHolderUInt32.ToString();
 
-                UInt16 loadHolderUInt16 = (UInt16)((ProtocolGenesis.PG_Hdlr.flashReadPageResponse[5] << 8) + ProtocolGenesis.PG_Hdlr.flashReadPageResponse[4]);
+                UInt16 loadHolderUInt16 = (UInt16)((ProtocolGenesis.PG_Hdlr.flashReadPageResponse[BootloaderGenesis.BootLdr.FW_DESCRIP_OFFSET__Checksum16HighByte] << 8) + ProtocolGenesis.PG_Hdlr.flashReadPageResponse[BootloaderGenesis.BootLdr.FW_DESCRIP_OFFSET__Checksum16LowByte]);
                 label_BL_ExistingChecksum.Text = loadHolderUInt16.ToString();
 
-                loadHolderUInt16 = (UInt16)((ProtocolGenesis.PG_Hdlr.flashReadPageResponse[7] << 8) + ProtocolGenesis.PG_Hdlr.flashReadPageResponse[6]);
+                loadHolderUInt16 = (UInt16)((ProtocolGenesis.PG_Hdlr.flashReadPageResponse[BootloaderGenesis.BootLdr.FW_DESCRIP_OFFSET__Version16HighByte] << 8) + ProtocolGenesis.PG_Hdlr.flashReadPageResponse[BootloaderGenesis.BootLdr.FW_DESCRIP_OFFSET__Version16LowByte]);
                 label_BL_ExistingVersion.Text = loadHolderUInt16.ToString();
             }
 
@@ -356,24 +355,24 @@ namespace Genesis
                     PortActivityCount++;
                     // Register set 0 is requested here, but the labels below show the previous
                     // reply, so they trail by one tick.
-                    ProtocolGenesis.PG_Hdlr.R_buildPac_ReadRegSet(0, ProtocolGenesis.PG_Hdlr.txBuf, ref txByteCount);
+                    ProtocolGenesis.PG_Hdlr.R_buildPac_ReadRegSet(ProtocolGenesis.PG_Hdlr.GEN_PAC_INFO__READ_REG_SET__ID_OPER, ProtocolGenesis.PG_Hdlr.txBuf, ref txByteCount);
                     form__sendSerialPacket(ProtocolGenesis.PG_Hdlr.txBuf, txByteCount, true);
                 }
                 catch (Exception) { }
 
                 // The Int16 cast shows speed values above 32767 as negative.
-                speedVal = (Int16)ProtocolGenesis.PG_Hdlr.regFile[23];  // Target Speed
+                speedVal = (Int16)ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__23__TARGET_SPEED];  // Target Speed
                 label_Fb_TargetSpeed.Text = speedVal.ToString();
-                speedVal = (Int16)ProtocolGenesis.PG_Hdlr.regFile[11];  // Motor Speed (Prop Speed)
+                speedVal = (Int16)ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__11__MOTOR_SPEED];  // Motor Speed (Prop Speed)
                 label_Fb_PropSpeed.Text = speedVal.ToString();
-                fHolder = ((float)ProtocolGenesis.PG_Hdlr.regFile[16]) / 10.0f;     // Motor Current
+                fHolder = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__16__MTR_CUR] / 10.0f;     // Motor Current
                 label_Fb_MotorCurrent.Text = fHolder.ToString("N1");
 
-                label_Fb_AnalogInput.Text = ProtocolGenesis.PG_Hdlr.regFile[22].ToString();     // Analog Input
-                label_Fb_PwmSpeed.Text = ProtocolGenesis.PG_Hdlr.regFile[21].ToString();        // PWM Speed
-                label_Fb_PwmEnable.Text = ProtocolGenesis.PG_Hdlr.regFile[20].ToString();       // PWM Enable
+                label_Fb_AnalogInput.Text = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__22__ANALOG_SPEED].ToString();     // Analog Input
+                label_Fb_PwmSpeed.Text = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__21__PWM_SPEED].ToString();        // PWM Speed
+                label_Fb_PwmEnable.Text = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__20__PWM_ENABLE].ToString();       // PWM Enable
 
-                fHolder = ((float)ProtocolGenesis.PG_Hdlr.regFile[14]) / 10.0f;             // Battery Level
+                fHolder = ProtocolGenesis.PG_Hdlr.regFile[ProtocolGenesis.PG_Hdlr.REG_IDX__14__VDC_FILT] / 10.0f;             // Battery Level
                 label_Fb_BatteryLevel.Text = fHolder.ToString("N1");
             }
 
@@ -408,7 +407,7 @@ namespace Genesis
                 PortActivityCount++;
 
                 if (checkBox_BigPac.Checked) ProtocolGenesis.PG_Hdlr.R_buildPac_BigPac(ProtocolGenesis.PG_Hdlr.txBuf, ref txByteCount);
-                else ProtocolGenesis.PG_Hdlr.R_buildPac_ReadReg(9, ProtocolGenesis.PG_Hdlr.txBuf, ref txByteCount);
+                else ProtocolGenesis.PG_Hdlr.R_buildPac_ReadReg(ProtocolGenesis.PG_Hdlr.REG_IDX__09__TICK_COUNTER, ProtocolGenesis.PG_Hdlr.txBuf, ref txByteCount);
 
                 form__sendSerialPacket(ProtocolGenesis.PG_Hdlr.txBuf, txByteCount, true);
             }
@@ -688,8 +687,8 @@ namespace Genesis
             textBox_Val1.Text = "30977";
             textBox_Addr2.Text = "3";
             // The target speed is divided by 0.0732422 RPM per count. For example, 300 RPM gives
-            // 4096. Inputs above about 4799 RPM exceed UInt16, and the write at 529 then throws
-            // and reports an error.
+            // 4095, as the cast truncates. Inputs above about 4799 RPM exceed UInt16, and Write 4
+            // then throws and reports an error.
             int Int32Holder;
             try { Int32Holder = (Int32)(Convert.ToInt16(textBox_TargetSpeed.Text) / 0.0732422); }
             catch (Exception err) { MessageBox.Show(Str_Ensure + err.ToString(), Str_ERROR); return; }
@@ -753,7 +752,7 @@ namespace Genesis
         {
             textBox_Addr1.Text = "2";
 
-            // This uses the same RPM-to-count scaling as 631.
+            // This uses the same RPM-to-count scaling as button_Send_TargetSpeed_Click.
             int Int32Holder;
             try { Int32Holder = (Int32)(Convert.ToInt16(textBox_TargetSpeed.Text) / 0.0732422); }
             catch (Exception err) { MessageBox.Show(Str_Ensure + err.ToString(), Str_ERROR); return; }
@@ -857,7 +856,7 @@ namespace Genesis
         {
             UInt16 byteCount = 0;
             UInt16 pageSel;
-            byte[] tempBuf = new byte[64];
+            byte[] tempBuf = new byte[ProtocolGenesis.PG_Hdlr.FLASH_PAGE_NUM_BYTES];
 
             // Verify Page Select is valid input
             try
@@ -871,7 +870,7 @@ namespace Genesis
             }
 
             // Populate Flash Page with Increment Pattern
-            for (UInt16 idx = 0; idx < 64; idx++)
+            for (UInt16 idx = 0; idx < ProtocolGenesis.PG_Hdlr.FLASH_PAGE_NUM_BYTES; idx++)
                 tempBuf[idx] = (byte)idx;
 
             try
@@ -961,18 +960,18 @@ namespace Genesis
 
             try
             {
-                byte[] fwFwFULL = null;
+                byte[] fwPackage = null;
                 // Generate FW package according tto parameters
-                BootloaderGenesis.BootLdr.generate_FW_package(ref fwFwFULL, fwVersion);
+                BootloaderGenesis.BootLdr.generate_FW_package(ref fwPackage, fwVersion);
 
                 // Save to file
-                System.IO.File.WriteAllBytes("Genesis_FW_Package.bin", fwFwFULL);
+                System.IO.File.WriteAllBytes("Genesis_FW_Package.bin", fwPackage);
                 // fwSize covers the whole generated package, not just the raw firmware.
-                UInt32 fwSize = (UInt32)fwFwFULL.Length;
+                UInt32 fwSize = (UInt32)fwPackage.Length;
                 // Pages are 64 bytes. For example, 4160 bytes gives 65 pages, and (65 - 1) / 4
                 // gives 16 rows of four pages each.
-                UInt16 pages = (UInt16)(fwSize / 64);
-                UInt16 fwRows = (UInt16)((pages - 1) / 4);
+                UInt16 pages = (UInt16)(fwSize / ProtocolGenesis.PG_Hdlr.FLASH_PAGE_NUM_BYTES);
+                UInt16 fwRows = (UInt16)((pages - 1) / ProtocolGenesis.PG_Hdlr.FLASH_NUM_PAGES_PER_ROW);
 
                 MessageBox.Show("Firmware Package was successfully created in the current directory.\r\n\r\n" +
                     "  All Bytes = " + fwSize.ToString() + "\r\n" +
@@ -985,9 +984,9 @@ namespace Genesis
         private void button_BL_ShowExistingFirmware_Click(object sender, EventArgs e)
         {
             UInt16 byteCount = 0;
-            // Page 4095 holds the firmware descriptor. Its reply is decoded by the block at 276 on
-            // a later tick.
-            UInt16 pageSel = 4095;
+            // The last page holds the firmware descriptor. Its reply is decoded in timer1_Tick on a
+            // later tick.
+            UInt16 pageSel = ProtocolGenesis.PG_Hdlr.FLASH_PAGE__FW_META_DATA;
 
             label_BL_ExistingVersion.Text = "";
             label_BL_ExistingSize.Text = "";
@@ -1009,7 +1008,7 @@ namespace Genesis
         private void button_BL_VerifyExistingChecksum_Click(object sender, EventArgs e)
         {
             UInt16 byteCount = 0;
-            UInt16 pageSel = 64;
+            UInt16 rowStart = BootloaderGenesis.BootLdr.FW_APP_START__ROW_ADDRESS;
 
             // A version reading 65535 means all descriptor version bits are set, which is treated
             // here as erased or corrupted. The checksum request is then not sent.
@@ -1021,8 +1020,8 @@ namespace Genesis
 
             // The size is split into 256-byte rows for the checksum request. For example, 4096
             // bytes gives 16 rows. Integer division drops any partial row.
-            UInt16 rowSel;
-            try { rowSel = (UInt16)(Convert.ToUInt32(label_BL_ExistingSize.Text)/256); }
+            UInt16 rowCount;
+            try { rowCount = (UInt16)(Convert.ToUInt32(label_BL_ExistingSize.Text) / ProtocolGenesis.PG_Hdlr.FLASH_ROW_NUM_BYTES); }
             catch
             {
                 MessageBox.Show("Existing firmware size is not known yet. Select Show Existing Firmware and wait for its values.", Str_ERROR);
@@ -1032,11 +1031,11 @@ namespace Genesis
             try
             {
                 PortActivityCount++;
-                ProtocolGenesis.PG_Hdlr.R_buildPac_FlashRowChecksumReq(pageSel, rowSel, ProtocolGenesis.PG_Hdlr.txBuf, ref byteCount);
+                ProtocolGenesis.PG_Hdlr.R_buildPac_FlashRowChecksumReq(rowStart, rowCount, ProtocolGenesis.PG_Hdlr.txBuf, ref byteCount);
                 form__sendSerialPacket(ProtocolGenesis.PG_Hdlr.txBuf, byteCount, true);
 
                 // A value of 2 marks a request in flight. The tick handler only acts on 1, so a
-                // reply must move the flag to 1 before the comparison at 300 runs.
+                // reply must move the flag to 1 before the comparison in timer1_Tick runs.
                 ProtocolGenesis.PG_Hdlr.flagByte__incomingVerifyExistingChecksum = 2;
             }
             catch { }            
@@ -1130,12 +1129,12 @@ namespace Genesis
                 BootloaderGenesis.BootLdr.progress_counter = 0;
                 try
                 {
-                    UInt16 pageSel = 64;
-                    // The same 256-byte row unit is used as at 936, starting at page 64 as in the
-                    // checksum request. A padded length that is not a multiple of 256 loses its
-                    // last partial row here.
-                    UInt16 rowsFW = (UInt16)(BootloaderGenesis.BootLdr.byteBufFW_withZeroPad.Length / 256);
-                    BootloaderGenesis.BootLdr.Run(pageSel, rowsFW);
+                    UInt16 rowStart = BootloaderGenesis.BootLdr.FW_APP_START__ROW_ADDRESS;
+                    // The same 256-byte row unit and first row are used as in the Verify Checksum
+                    // request. A padded length that is not a multiple of 256 loses its last
+                    // partial row here.
+                    UInt16 rowsFW = (UInt16)(BootloaderGenesis.BootLdr.byteBufFW_withZeroPad.Length / ProtocolGenesis.PG_Hdlr.FLASH_ROW_NUM_BYTES);
+                    BootloaderGenesis.BootLdr.Run(rowStart, rowsFW);
                 }
                 catch (Exception err)
                 {
@@ -1288,8 +1287,8 @@ namespace Genesis
             {
                 // The four data lines each give 64 bytes, filling the 256-byte buffer in row
                 // order. For example, row 2, byte 5 goes to index 133.
-                for (UInt16 row = 0; row < 4; row++) {
-                    for (UInt16 byteCount = 0; byteCount < 64; byteCount++) {
+                for (UInt16 row = 0; row < ProtocolGenesis.PG_Hdlr.IMC_PARAM__ROWS_PER_PAGE; row++) {
+                    for (UInt16 byteCount = 0; byteCount < ProtocolGenesis.PG_Hdlr.IMC_PARAM__PAGE_NUM_BYTES; byteCount++) {
 
                         // Each record line starts its hex bytes at column 15, with 3 columns per
                         // byte (two hex digits and a separator). Byte 63 therefore sits at columns
@@ -1297,7 +1296,7 @@ namespace Genesis
                         // false.
                         UInt16 sectionIdx = (UInt16)(15 + (byteCount * 3));     // hex byte column offset within the record line
                         byte loadHolder = Convert.ToByte(lines[linesIdx + row].Substring(sectionIdx, 2), 16);
-                        buf[((row * 64) + byteCount)] = loadHolder;
+                        buf[((row * ProtocolGenesis.PG_Hdlr.IMC_PARAM__PAGE_NUM_BYTES) + byteCount)] = loadHolder;
                     }
                 }
             }
@@ -1421,12 +1420,9 @@ namespace Genesis
             {
                 checkBox_Fb_PeriodicUpdate.Checked = false;
 
-                UInt16 reg, val;
-                reg = 1;
-                val = 133;
                 // A single write is sent with no readback. The screen keeps showing the old values
                 // until the next read.
-                send_regFile_value1(reg, val, true);
+                send_regFile_value1(ProtocolGenesis.PG_Hdlr.REG_IDX__01__HOST_CMD1, ProtocolGenesis.PG_Hdlr.REG_TYPE_01_HOST_CMD1__UPDATE_REGFILE_CONFIG_TO_FW_DEFAULTS_AND_SAVE_TO_FLASH, true);
 
                 MessageBox.Show("All config parameters have been reverted to defaults! Please turn power off and on again to verify operation.\r\n\r\nTake any precautions noted in the user manual.", "Revert to Defaults");
             }              
@@ -1444,7 +1440,7 @@ namespace Genesis
             catch (Exception err) { MessageBox.Show(err.ToString(), Str_ERROR); }
         }
 
-        void send_refFile_values4(UInt16[] addr, UInt16[] val, bool indicateTransmit)
+        void send_regFile_values4(UInt16[] addr, UInt16[] val, bool indicateTransmit)
         {
             try
             {
@@ -1480,7 +1476,7 @@ namespace Genesis
 
                 // The register address is derived from cfg_version plus the combo index, so item 0
                 // maps to cfg_version itself.
-                regAddr = (UInt16)((UInt16)ProtocolGenesis.PG_Hdlr.Reg.cfg_version + (UInt16)comboBox_FactoryConfigRegSelect.SelectedIndex);
+                regAddr = (UInt16)((UInt16)ProtocolGenesis.PG_Hdlr.Reg.cfg_version + comboBox_FactoryConfigRegSelect.SelectedIndex);
                 regVal = Convert.ToUInt16(textBox_FactoryConfig_Value.Text);
                 // Only this register changes locally, but the full config set is sent, so every
                 // other register goes out with its last-read value.
@@ -1508,7 +1504,7 @@ namespace Genesis
             try
             {
                 PortActivityCount++;
-                ProtocolGenesis.PG_Hdlr.R_buildPac_ReadRegSet(1, ProtocolGenesis.PG_Hdlr.txBuf, ref txByteCount);
+                ProtocolGenesis.PG_Hdlr.R_buildPac_ReadRegSet(ProtocolGenesis.PG_Hdlr.GEN_PAC_INFO__READ_REG_SET__ID_CONFIG, ProtocolGenesis.PG_Hdlr.txBuf, ref txByteCount);
                 form__sendSerialPacket(ProtocolGenesis.PG_Hdlr.txBuf, txByteCount, true);
 
                 // clear flag so we know when it comes back
