@@ -51,7 +51,7 @@ namespace Genesis.Tests
                     Assert.Equal("450", Rig.Ctl<TextBox>(form, "textBox_Config_SpeedMin").Text);
                     Assert.True(Rig.Ctl<RadioButton>(form, "radioButton_handlePWM").Checked);
                 }
-                finally { Rig.Call(form, "send_regFile_value1", (UInt16)1, (UInt16)132, false); }
+                finally { Rig.Call(form, "send_regFile_value1", PG_Hdlr.REG_IDX__01__HOST_CMD1, PG_Hdlr.REG_TYPE_01_HOST_CMD1__UPDATE_REGFILE_CONFIG_TO_FW_DEFAULTS, false); }
             }
         }
 
@@ -66,7 +66,7 @@ namespace Genesis.Tests
 
                 // what Send to Scooter sends: the picked register changed in the whole config set
                 UInt16 byteCount = 0;
-                PG_Hdlr.regFile[39] = 800;
+                PG_Hdlr.regFile[PG_Hdlr.REG_IDX__39__CFG_RAMP_RATE] = 800;
                 PG_Hdlr.R_buildPac_WriteConfigRegSet(PG_Hdlr.txBuf, ref byteCount);
                 Rig.Call(form, "form__sendSerialPacket", PG_Hdlr.txBuf, byteCount, true);
                 Rig.Tick(form);
@@ -79,7 +79,7 @@ namespace Genesis.Tests
                 Assert.Equal("[69] Reserved Config Register = 0", lines[39]);
 
                 // what Revert to Defaults sends after its confirmation
-                Rig.Call(form, "send_regFile_value1", (UInt16)1, (UInt16)133, true);
+                Rig.Call(form, "send_regFile_value1", PG_Hdlr.REG_IDX__01__HOST_CMD1, PG_Hdlr.REG_TYPE_01_HOST_CMD1__UPDATE_REGFILE_CONFIG_TO_FW_DEFAULTS_AND_SAVE_TO_FLASH, true);
                 Rig.Tick(form);
                 Rig.Click(form, "button_FactoryConfig_GetFromScooter_Click");
                 Rig.Tick(form);

@@ -34,7 +34,7 @@ namespace Genesis.Tests
         static void RunUpdate(byte[] package)
         {
             BootLdr.process_FW_package(package);
-            BootLdr.Run(BootLdr.FW_APP_START__ROW_ADDRESS, (UInt16)(BootLdr.byteBufFW_withZeroPad.Length / 256));
+            BootLdr.Run(BootLdr.FW_APP_START__ROW_ADDRESS, (UInt16)(BootLdr.byteBufFW_withZeroPad.Length / PG_Hdlr.FLASH_ROW_NUM_BYTES));
             for (int tick = 0; tick < 500; tick++)
             {
                 if (BootLdr.SV_program_step == BootLdr.SV_PROG_STEP__COMPLETE || BootLdr.SV_program_step == BootLdr.SV_PROG_STEP__FAIL) return;
@@ -50,7 +50,7 @@ namespace Genesis.Tests
             byte[] marker = Encoding.ASCII.GetBytes("FirmwareVersion:");
             using (Form1 form = Rig.Start())
             {
-                int idx = Convert.ToInt32(Rig.Call(form, "byte_array_pattern_search", raw, marker)) + 16;
+                int idx = Convert.ToInt32(Rig.Call(form, "byte_array_pattern_search", raw, marker)) + marker.Length;
                 Assert.Equal("00042", Encoding.ASCII.GetString(raw, idx, 5));
             }
 
