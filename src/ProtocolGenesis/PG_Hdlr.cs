@@ -17,7 +17,7 @@ namespace ProtocolGenesis {
         public static volatile byte[] flashReadPageResponse;
         public static volatile ushort flashPageChecksumResponse = 0;
         public const int STD_RETRIES = 10;
-        public const int STD_RESONSE_COUNTDOWN = 15;
+        public const int STD_RESPONSE_COUNTDOWN = 15;
         public const int STD_DWELL_WITHIN_RESPONSE_COUNTDOWN = 30; 
         public const int STD_DWELL_AFTER_SUCCESS = 5;
 
@@ -328,7 +328,7 @@ namespace ProtocolGenesis {
                     int i = 0;
                     // There are four address/value pairs of 4 bytes each, starting at data offset
                     // 0. The loop runs for D = 4, 8, 12, 16.
-                    for (D=GEN_PAC_OFS__BASE_FOR_DATA;D< (GEN_PAC_OFS__BASE_FOR_DATA+ (GEN_PAC_SIZE__REG_ADDRVAL_PAIR * GEN_PAC_SIZE__NUM_REGS_IN_4REGS)); D+=4) {
+                    for (D=GEN_PAC_OFS__BASE_FOR_DATA;D< (GEN_PAC_OFS__BASE_FOR_DATA+ (GEN_PAC_SIZE__REG_ADDRVAL_PAIR * GEN_PAC_SIZE__NUM_REGS_IN_4REGS)); D+=GEN_PAC_SIZE__REG_ADDRVAL_PAIR) {
                         regIdx[i] = (ushort)(rxBuf[D] + (rxBuf[D + 1] << 8));
                         regVal[i] = (ushort)(rxBuf[D + 2] + (rxBuf[D + 3] << 8));
                         if (regIdx[i] < SIZEOF_REG_FILE) {
